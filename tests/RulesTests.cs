@@ -9,8 +9,19 @@ using Xunit;
 /// <summary>
 /// The rules that the jobs rest on, through src's own classes set up on a few GameObjects.
 /// </summary>
-public class RulesTests
+public class RulesTests : System.IDisposable
 {
+    /// <summary>
+    /// Destroys what the test made, so that no later scene finds it.
+    /// </summary>
+    public void Dispose()
+    {
+        while (Object.FindObjectOfType<Transform>() is Transform left)
+        {
+            Object.Destroy(left.gameObject);
+        }
+    }
+
     /// <summary>
     /// A character with a renderer for every layer and `count` sprites in every sprites_ array.
     /// </summary>
