@@ -26,7 +26,8 @@ public static class AvatarScene
         var mainCamera = scene.Add<Camera>("MainCamera");
         mainCamera.backgroundColor = Backgrounds["Original"];
         var snapshotCamera = scene.Make("SnapshotCamera");
-        snapshotCamera.AddComponent<Camera>();
+        // SR_RenderCamera reads its camera's off-screen target texture.
+        snapshotCamera.AddComponent<Camera>().targetTexture = new RenderTexture(256, 256, 24);
         snapshotCamera.AddComponent<SR_RenderCamera>().BuildForWindowsOrMac = true;
 
         // Three sprites a layer, two a hair pool; both characters and the part buttons share them.

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using StbImageSharp;
 using UnityEngine;
 using Xunit;
 
@@ -152,6 +153,32 @@ public class JobTests
         Assert.Equal(red, player.Find("SnapshotCamera").GetComponent<Camera>().backgroundColor);
         Play("click BG_Disabler; click BG_Blue");
         Assert.Equal(red, player.Find("MainCamera").GetComponent<Camera>().backgroundColor);
+    }
+
+    [Fact]
+    public void Saving_writes_a_PNG_of_the_snapshot_camera_for_each_click()
+    {
+        string dataPath = Application.dataPath;
+        Application.dataPath = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            Play("click BG_Changer; click BG_Red; click Btn_Save_Avatar; click Btn_Save_Avatar");
+            var saved = Directory.GetFiles(Path.Combine(Application.dataPath, "MyAvatars")).Select(Path.GetFileName).OrderBy(name => name[^5]).ToArray();
+            Assert.Equal(2, saved.Length);
+            Assert.Matches(@"^(\d+_){6}0\.png$", saved[0]);
+            Assert.Matches(@"^(\d+_){6}1\.png$", saved[1]);
+            foreach (string name in saved)
+            {
+                var image = ImageResult.FromMemory(File.ReadAllBytes(Path.Combine(Application.dataPath, "MyAvatars", name)), ColorComponents.RedGreenBlueAlpha);
+                Assert.Equal((256, 256), (image.Width, image.Height));
+                Assert.All(image.Data.Chunk(4), pixel => Assert.Equal(new byte[] { 255, 0, 0, 255 }, pixel));
+            }
+        }
+        finally
+        {
+            Directory.Delete(Application.dataPath, true);
+            Application.dataPath = dataPath;
+        }
     }
 
     [Fact]

@@ -54,9 +54,10 @@ namespace UnityEngine
 
         public static void Quit() => quitting?.Invoke();
 
-        public static void OpenURL(string url)
-        {
-        }
+        /// <summary>
+        /// Says what it would open; there is no browser or file manager here.
+        /// </summary>
+        public static void OpenURL(string url) => Console.WriteLine("open " + url);
     }
 
     public static class Debug
