@@ -13,7 +13,7 @@ public class Player
     /// <summary>
     /// Every frame lasts this long.
     /// </summary>
-    public const float FrameTime = 0.1f;
+    private const float FrameTime = 0.1f;
 
     private static Player loaded;
 
@@ -46,7 +46,7 @@ public class Player
         }
         loaded = new Player(scene == "demo" ? DemoScene.Build() : AvatarScene.Build(), output);
         Application.quitting += loaded.Quit;
-        loaded.objects.ForEach(gameObject => gameObject.SendMessage("Start", SendMessageOptions.DontRequireReceiver));
+        loaded.objects.ForEach(gameObject => gameObject.SendMessage("Start"));
         loaded.Frame();
         output.WriteLine("loaded the " + (scene == "demo" ? "demo" : "avatar") + " scene; commands: click, hover, leave NAME; key KEY; wait SECONDS; show PREFIX");
         return loaded;
@@ -121,7 +121,7 @@ public class Player
             output.WriteLine(name + " is not active");
             return;
         }
-        target.SendMessage(message, SendMessageOptions.DontRequireReceiver);
+        target.SendMessage(message);
         output.WriteLine(done + " " + name);
         Frame();
     }
@@ -133,7 +133,7 @@ public class Player
         foreach (string message in new[] { "Update", "LateUpdate", "OnGUI" })
         {
             objects.Where(gameObject => gameObject.activeInHierarchy).ToList()
-                .ForEach(gameObject => gameObject.SendMessage(message, SendMessageOptions.DontRequireReceiver));
+                .ForEach(gameObject => gameObject.SendMessage(message));
         }
         Input.keyDownThisFrame = KeyCode.None;
     }

@@ -123,7 +123,7 @@ public class RulesTests : System.IDisposable
         var character = Character();
         character.layer_Hairstyles = 7;
         character.layer_Earrings_Left = -2;
-        character.gameObject.SendMessage("Start", SendMessageOptions.RequireReceiver);
+        character.gameObject.SendMessage("Start");
         Assert.Equal(7, character.render_Hairstyles.sortingOrder);
         Assert.Equal(-2, character.render_Earrings_Left.sortingOrder);
     }
@@ -134,7 +134,7 @@ public class RulesTests : System.IDisposable
         var character = Character();
         var target = new GameObject("Target").AddComponent<scr_Character_Target>();
         target.CenterCharacter = character.gameObject;
-        target.gameObject.SendMessage("Start", SendMessageOptions.RequireReceiver);
+        target.gameObject.SendMessage("Start");
         var sprite = new Sprite { name = "Part" };
         foreach (var part in new[] { "Eyebrows", "Mouth_Accents", "Clothes_Layer_B", "Clothes_Layer_C", "Eyewear", "Hairstyles",
             "Facial_Hair_Layer_A", "Facial_Hair_Layer_B", "Facial_Hair_Layer_C", "Headgear", "Neckwear", "Ornaments", "Earrings",
@@ -160,12 +160,12 @@ public class RulesTests : System.IDisposable
         manager.DissolveBetween(from, to, 2f);
         Time.deltaTime = 1f;
 
-        manager.gameObject.SendMessage("Update", SendMessageOptions.RequireReceiver);
+        manager.gameObject.SendMessage("Update");
         Assert.NotNull(from.targetTexture);
         Assert.NotNull(to.targetTexture);
         Assert.True(from.enabled && to.enabled);
 
-        manager.gameObject.SendMessage("Update", SendMessageOptions.RequireReceiver);
+        manager.gameObject.SendMessage("Update");
         Assert.False(from.enabled);
         Assert.True(to.enabled);
         Assert.Null(to.targetTexture);

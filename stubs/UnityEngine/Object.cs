@@ -83,12 +83,6 @@ namespace UnityEngine
         public void SetParent(Transform newParent) => parent = newParent;
     }
 
-    public enum SendMessageOptions
-    {
-        RequireReceiver,
-        DontRequireReceiver
-    }
-
     public sealed class GameObject : Object
     {
         internal static readonly List<GameObject> live = new List<GameObject>();
@@ -124,11 +118,11 @@ namespace UnityEngine
 
         /// <summary>
         /// Calls the method of that name, public or private, on every MonoBehaviour of this object,
-        /// as Unity calls its message methods (Start, Update, OnMouseDown …).
+        /// as Unity calls its message methods (Start, Update, OnMouseDown …). A missing receiver is
+        /// passed over without a word.
         /// </summary>
-        public void SendMessage(string methodName, SendMessageOptions options)
+        public void SendMessage(string methodName)
         {
-            bool received = false;
             foreach (var behaviour in components.OfType<MonoBehaviour>().ToList())
             {
                 var method = behaviour.GetType().GetMethod(methodName,
@@ -136,12 +130,7 @@ namespace UnityEngine
                 if (method != null)
                 {
                     method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
-                    received = true;
                 }
-            }
-            if (!received && options == SendMessageOptions.RequireReceiver)
-            {
-                Debug.Log("SendMessage " + methodName + " has no receiver!");
             }
         }
     }
