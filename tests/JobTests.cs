@@ -238,5 +238,20 @@ public class JobTests
         Assert.False(from.enabled);
         Assert.True(to.enabled);
         Assert.Null(to.targetTexture);
+
+        // One pause later Camera_B dissolves into Camera_C, and the next dissolve wraps back to Camera_A.
+        var third = player.Find("Camera_C").GetComponent<Camera>();
+        Play("wait 3.5");
+        Assert.True(to.enabled && third.enabled);
+        Assert.NotNull(to.targetTexture);
+        Assert.NotNull(third.targetTexture);
+        Play("wait 1.5");
+        Assert.False(to.enabled);
+        Assert.True(third.enabled);
+        Assert.Null(third.targetTexture);
+        Play("wait 3.5");
+        Assert.True(third.enabled && from.enabled);
+        Assert.NotNull(third.targetTexture);
+        Assert.NotNull(from.targetTexture);
     }
 }

@@ -21,8 +21,8 @@ namespace CameraTransition.Demo
         {
             // Fewer than two cameras leaves nothing to fade between, so the cycle never starts.
             if (Cameras.Length < 2) { return; } //not enough cameras set
-            // FadeFinished is public, and once it is set Update stops here until another script or
-            // the Inspector clears it.
+            // FadeFinished is public and nothing here sets it: the Inspector can set it to stop the
+            // cycle, and clear it to go on.
             if (FadeFinished) { return; }
 
             if(FadeFinished == false)
@@ -40,7 +40,6 @@ namespace CameraTransition.Demo
                     var toCamera = Cameras[cameraIndex];
 
                     CameraManager.DissolveBetween(fromCamera, toCamera, FadeTime);
-                    FadeFinished = true;
                 }
             }
         }
