@@ -87,7 +87,8 @@ public class scr_Generate_Character : MonoBehaviour
     
     /// <summary>
     /// Sorting orders copied onto the renderers in Start. The female and male generators later
-    /// overwrite the eyewear order, and the male generator can overwrite the neckwear order.
+    /// overwrite the eyewear order. Every generator puts the neckwear order back to
+    /// layer_Neckwear, and the male generator can then move it to -10.
     /// </summary>
     public int layer_Body_Tones;
     public int layer_Eyebrows;
@@ -393,6 +394,7 @@ public class scr_Generate_Character : MonoBehaviour
         // Select a random neck wear
         renderSprite = sprites_Neckwear [Random.Range(0, sprites_Neckwear.Length)];
         // Update renderer
+        render_Neckwear.sortingOrder = layer_Neckwear;
         render_Neckwear.sprite = renderSprite;
         
         // Select a random earring 
@@ -549,6 +551,7 @@ public class scr_Generate_Character : MonoBehaviour
         // Select a random neck wear
         renderSprite = sprites_Neckwear [Random.Range(0, sprites_Neckwear.Length)];
         // Update renderer
+        render_Neckwear.sortingOrder = layer_Neckwear;
         render_Neckwear.sprite = renderSprite;
         
         // Select a random earring 
@@ -693,6 +696,7 @@ public class scr_Generate_Character : MonoBehaviour
         // Select a random neck wear
         renderSprite = sprites_Neckwear [Random.Range(0, sprites_Neckwear.Length)];
         // Update renderer
+        render_Neckwear.sortingOrder = layer_Neckwear;
         render_Neckwear.sprite = renderSprite;
         
         // Check to see if the shirt is null, then set neckwear sprite to null as well

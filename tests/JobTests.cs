@@ -64,6 +64,15 @@ public class JobTests
         Assert.Null(Layer("CenterCharacter/Headgear").sprite);
         Assert.Null(Layer("CenterCharacter/Earrings").sprite);
         Assert.Null(Layer("CenterCharacter/Flowers").sprite);
+
+        // Pants 1 moves the neckwear to -10 for that roll alone; any later roll puts back its order, 15.
+        foreach (var next in new[] { "Btn_Randomize_Boy", "Btn_Randomize_Girl", "Btn_Randomize_All" })
+        {
+            for (int roll = 0; roll < 50 && Layer("CenterCharacter/Clothes_Layer_C").sprite?.name != "Clothes_Layer_C_1"; roll++) { Play("click Btn_Randomize_Boy"); }
+            Assert.Equal(-10, Layer("CenterCharacter/Neckwear").sortingOrder);
+            for (int roll = 0; roll < 50 && Layer("CenterCharacter/Clothes_Layer_C").sprite?.name == "Clothes_Layer_C_1"; roll++) { Play("click " + next); }
+            Assert.Equal(15, Layer("CenterCharacter/Neckwear").sortingOrder);
+        }
     }
 
     [Fact]
