@@ -27,17 +27,15 @@ public class SR_RenderCamera : MonoBehaviour
     /// </summary>
     private void CamCapture(Camera TargetCamera)
     {
-        Camera C_Camera;
         RenderTexture currentRT;
-        C_Camera = TargetCamera;
         currentRT = RenderTexture.active;
         // ReadPixels copies from RenderTexture.active, so the camera's texture has to be active
         // before the render and read.
-        RenderTexture.active = C_Camera.targetTexture;
-        C_Camera.Render();
+        RenderTexture.active = TargetCamera.targetTexture;
+        TargetCamera.Render();
 
-        Texture2D Image = new Texture2D(C_Camera.targetTexture.width, C_Camera.targetTexture.height);
-        Image.ReadPixels(new Rect(0, 0, C_Camera.targetTexture.width, C_Camera.targetTexture.height), 0, 0);
+        Texture2D Image = new Texture2D(TargetCamera.targetTexture.width, TargetCamera.targetTexture.height);
+        Image.ReadPixels(new Rect(0, 0, TargetCamera.targetTexture.width, TargetCamera.targetTexture.height), 0, 0);
         Image.Apply();
         // Put back the previously active texture so other rendering is not left reading from this
         // one.
